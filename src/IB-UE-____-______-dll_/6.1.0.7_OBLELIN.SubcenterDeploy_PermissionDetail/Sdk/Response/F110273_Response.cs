@@ -1,0 +1,99 @@
+using HSUCF.Communication;
+using HSUF.TCP.Core.Business.Model;
+using HSUF.TCP.Core.Sdk;
+using HSUF.TCP.Core.Utility;
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using OBLELIN.SubcenterDeploy.Sdk.Model;
+
+namespace OBLELIN.SubcenterDeploy.Sdk.Response
+{
+    public class F110273_Response : TcpBaseResponse
+    {
+
+
+        public static int ResponseCount = 0;
+        public static long RspPosStr = 0;
+        public static sbyte uFlags = 0;
+
+        public F110273_Response F110273Response;
+
+        public List<QrySysnodeData> InfoList { get; set; }
+
+        public F110273_Response() : base()
+        {
+            InfoList = new List<QrySysnodeData>();
+        }
+
+        public override void Parser(byte[] ar)
+        {
+            base.SetIsErrorAndErrorMessage(ar);
+
+            //数据错误
+            if (this.IsError)
+            {
+                StructUtil.BytesToStruct<TcpError>(ar);
+                F110273Response = this;
+                return;
+            }
+
+            byte[] arHeader = base.FilterMsgHeader(ar);
+            BizRspHeader sHeader = StructUtil.BytesToStruct<BizRspHeader>(arHeader);
+
+            int headerSize = Marshal.SizeOf<BizRspHeader>(sHeader);
+            byte[] arData = base.FilterBizHeader<BizRspHeader>(arHeader, sHeader);
+
+            //获取返回数据
+            var data = ReadData(arData, sHeader.uResponseStructCount);
+
+            F110273_Response.ResponseCount = sHeader.uResponseStructCount;
+            F110273_Response.RspPosStr = sHeader.szPositionSequenceNumber;
+            F110273_Response.uFlags = sHeader.uFlags;
+
+            this.InfoList = data;
+
+            F110273Response = this;
+        }
+
+        public List<QrySysnodeData> ReadData(byte[] ar, int count)
+        {
+            List<QrySysnodeData> infoList = new List<QrySysnodeData>();
+            int size = Marshal.SizeOf(typeof(QrySysnodeData));
+            if (ar == null)
+            {
+                throw new ArgumentNullException("ar");
+            }
+            if (count < 0 || (long)size * count > ar.Length)
+            {
+                throw new ArgumentOutOfRangeException("count");
+            }
+            int bufSize = size * count;
+            //分配非托管内存空间
+            IntPtr buf = Marshal.AllocHGlobal(bufSize);
+            IntPtr ptr = buf;
+            try
+            {
+                // 拷贝数据到非托管内存
+                Marshal.Copy(ar, 0, buf, bufSize);
+
+                for (int i = 0; i < count; ++i)
+                {
+                    QrySysnodeData info = (QrySysnodeData)Marshal.PtrToStructure(buf, typeof(QrySysnodeData));
+                    //添加到集合对象
+                    infoList.Add(info);
+                    //内存指针偏移
+                    buf = new IntPtr(buf.ToInt64() + size);
+                }
+            }
+            finally
+            {
+                //释放内存空间
+                Marshal.FreeHGlobal(ptr);
+            }
+
+            return infoList;
+        }
+
+    }
+}

@@ -1,0 +1,12 @@
+using HSUF.TCP.Core.Business.Model;
+
+namespace OBLELIN.SubcenterDeploy.Sdk.Model
+{
+    public struct TcpDelInfo
+    {
+        /// <summary>
+        /// 响应包头
+        /// </summary>
+        public TcpMsgHeader Header;
+    }
+}

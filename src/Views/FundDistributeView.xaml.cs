@@ -1,0 +1,56 @@
+using HSUF.Framework.Core.Plugin;
+using System.Windows.Controls;
+using OBLELIN.SubcenterDeploy.ViewModels;
+
+namespace OBLELIN.SubcenterDeploy.Views
+{
+    /// <summary>
+    /// Interaction logic for FundDistributeView.xaml
+    /// </summary>
+    public partial class FundDistributeView : UfcPluginBase
+    {
+        public FundDistributeView()
+        {
+            InitializeComponent();
+            // 设置UFC规范通用的ViewModel
+            this.SetUfcViewModel<FundDistributeVM>();
+        }
+
+        /// <summary>   
+        /// 标签滑动事件。   
+        /// </summary>   
+        /// <param name="sender"></param>   
+        /// <param name="e"></param>   
+        private void roles_list_ScrollChanged(object sender, ScrollChangedEventArgs e)
+        {
+            if (IsEndScroll(e))
+            {
+                ((FundDistributeVM)this.DataContext).MoreCommand.Execute(null);
+                e.Handled = true;
+            }
+        }
+        /// <summary>   
+        /// 是否滚动到底部   
+        /// </summary>   
+        /// <param name="e"></param>   
+        /// <returns></returns>   
+        private bool IsEndScroll(ScrollChangedEventArgs e)
+        {
+            bool flag = false;
+            //是否滚动到底部, 需要加载下一页  
+            double ScrollableHeight = (double)e.VerticalOffset;//竖直滚动条距离  
+            double ViewportHeight = (double)e.ViewportHeight;//查看器可视高度 ，说明可视高度即显示的CardView高度  
+            double ExtentHeight = (double)e.ExtentHeight;//控件的实际高度 ，说明控件实际高度即CardView的高度，应该是所有层的CardView的总高度  
+            if (ScrollableHeight != 0)
+            {
+                if ((ScrollableHeight + ViewportHeight) == ExtentHeight)
+                    flag = true;
+                else
+                    flag = false;
+            }
+            else
+                flag = false;
+            return flag;
+        }
+    }
+}
