@@ -1,6 +1,3 @@
-using HSUF.Common.Cache;
-using HSUF.Common.CommClass;
-using HSUF.Common.ReqRsp;
 using HSUF.Framework;
 using System;
 using System.Runtime.InteropServices;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using HSUF.Framework;
 using HSUF.Wpf.Core.Threading;
-using HSUF.TCP.Core.Model;
 using OBLELIN.SubcenterDeploy.Sdk.Model;
 using OBLELIN.SubcenterDeploy.Sdk.Request;
 using OBLELIN.SubcenterDeploy.Sdk.Response;
@@ -125,7 +124,7 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Command
             {
                 return new WorkCommand<Request_110271, List<Info_110271>>((o) =>
                 {
-                    return HsufContext.ApiHandler.Execute<Response_110271>(o).Info_110271;
+                    return HsufContext.ApiHandler.Execute<Response_110271>(o).InfoList;
                 });
             }
         }
@@ -168,7 +167,7 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Command
             {
                 return new WorkCommand<Request_110273, List<Info_110273>>((o) =>
                 {
-                    return HsufContext.ApiHandler.Execute<Response_110273>(o).Info_110273;
+                    return HsufContext.ApiHandler.Execute<Response_110273>(o).InfoList;
                 });
             }
         }
@@ -193,7 +192,7 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Command
             {
                 return new WorkCommand<Request_10507, List<Info_10507>>((o) =>
                 {
-                    return HsufContext.ApiHandler.Execute<Response_10507>(o, 10000, Convert.ToInt32(Domain.AssemblyEntry.systemNo), -1, -1, -1, 1).Info_10507;
+                    return HsufContext.ApiHandler.Execute<Response_10507>(o, 10000, Convert.ToInt32(Domain.AssemblyEntry.systemNo), -1, -1, -1, 1).InfoList;
                 });
             }
         }

@@ -1,14 +1,10 @@
-using HSUCF.Communication.Log;
 using HSUCF.WPF.Controls;
 using HSUCF.WPF.Core;
 using HSUF.Framework;
 using HSUF.Framework.Core.Plugin;
-using HSUF.Framework.Core.Plugin.Deploy;
 using HSUF.Framework.Helpers;
 using HSUF.Framework.Models;
 using HSUF.TCP.Core.Business.Model;
-using HSUF.Wpf.Core.Utility;
-using HSUF.Wpf.Core.Working;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

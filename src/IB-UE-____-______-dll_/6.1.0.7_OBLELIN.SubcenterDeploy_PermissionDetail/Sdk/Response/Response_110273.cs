@@ -5,7 +5,7 @@ using OBLELIN.SubcenterDeploy.Sdk.Model;
 
 namespace OBLELIN.SubcenterDeploy.Sdk.Response
 {
-    class Response_110273 : IResponse
+    public class Response_110273 : IResponse
     {
         public List<Info_110273> InfoList { get; set; }
 

@@ -5,7 +5,7 @@ using OBLELIN.SubcenterDeploy.Sdk.Model;
 
 namespace OBLELIN.SubcenterDeploy.Sdk.Response
 {
-	internal class Response_10507 : IResponse
+	public class Response_10507 : IResponse
 	{
 		private List<Info_10507> infoList;
 

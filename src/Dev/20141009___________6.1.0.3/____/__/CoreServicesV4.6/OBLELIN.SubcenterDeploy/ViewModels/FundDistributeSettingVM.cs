@@ -13,12 +13,10 @@ using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
 
 using HSUF.Wpf.Core.Threading;
-using HSUF.Wpf.Core.Operations;
 using OBLELIN.SubcenterDeploy.Sdk.Model;
 using OBLELIN.SubcenterDeploy.Sdk.Request;
 
 using System.Windows;
-using HSUF.Wpf.Core.Dependency.Command;
 namespace OBLELIN.SubcenterDeploy.ViewModels
 {
     public class FundDistributeSettingVM : UfcViewModel
