@@ -1,4 +1,5 @@
 using HSUF.Framework.Core.Plugin;
+using System.Windows;
 using System.Windows.Controls;
 using OBLELIN.SubcenterDeploy.ViewModels;
 
@@ -14,6 +15,27 @@ namespace OBLELIN.SubcenterDeploy.Views
             InitializeComponent();
             // 设置UFC规范通用的ViewModel
             this.SetUfcViewModel<FundDistributeVM>();
+        }
+
+        /// <summary>
+        /// 插件加载事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void PluginBaseView_Loaded(object sender, RoutedEventArgs e)
+        {
+            ((FundDistributeVM)this.DataContext).PluginLoadedCommand.Execute(null);
+        }
+
+        /// <summary>
+        /// 核心状态切换事件（初始选中不算切换）
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CoreStatus_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (e.RemovedItems.Count > 0)
+                ((FundDistributeVM)this.DataContext).CoreChangedCommand.Execute(null);
         }
 
         /// <summary>   

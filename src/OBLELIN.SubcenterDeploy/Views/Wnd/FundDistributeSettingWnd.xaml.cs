@@ -1,5 +1,6 @@
 using HSUF.Framework.Core.Plugin;
 using System;
+using System.Windows;
 using System.Windows.Controls;
 using OBLELIN.SubcenterDeploy.ViewModels;
 
@@ -15,6 +16,16 @@ namespace OBLELIN.SubcenterDeploy.Views
             InitializeComponent();
             // 设置UFC规范通用的ViewModel
             this.SetUfcViewModel<FundDistributeSettingVM>();
+        }
+
+        /// <summary>
+        /// 窗口加载事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void UfcWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+            ((FundDistributeSettingVM)this.DataContext).LoadedCommand.Execute(null);
         }
 
         private void SHTransRate_TextChanged(object sender, TextChangedEventArgs e)
