@@ -32,5 +32,23 @@ namespace OBLELIN.SubcenterDeploy.Tests
             Assert.Equal(42, F10507_Response.RspPosStr);
             Assert.Throws<ArgumentOutOfRangeException>(() => response.ReadData(StructUtil.StructToBytes(Account("10001")), 2));
         }
+
+        [Fact]
+        public void ParsersReportAnErrorAnswerAndReadNoData()
+        {
+            byte[] ar = StructUtil.StructToBytes(new TcpError { Header = new TcpMsgHeader { uFuncNo = 10507, uErrorFlag = 1 }, ErrorNo = 1062, ErrorMessage = "busy" });
+
+            var accounts = new F10507_Response();
+            accounts.Parser(ar);
+            Assert.True(accounts.IsError);
+            Assert.Equal(1062, accounts.ErrorNo);
+            Assert.Equal("busy", accounts.ErrorMessage);
+            Assert.Empty(accounts.InfoList);
+
+            var sysinfo = new F10017_Response();
+            sysinfo.Parser(ar);
+            Assert.True(sysinfo.IsError);
+            Assert.Same(sysinfo, sysinfo.F10017Response);
+        }
     }
 }
