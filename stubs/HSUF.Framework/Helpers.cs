@@ -22,7 +22,7 @@ namespace HSUF.Framework.Helpers
             {
                 if (line.StartsWith("[") && line.EndsWith("]"))
                     current = line.Substring(1, line.Length - 2).Trim();
-                else if (current == section && line.Contains("=") && line.Substring(0, line.IndexOf('=')).Trim() == key)
+                else if (current == section && IsKey(line, key))
                     return line.Substring(line.IndexOf('=') + 1).Trim();
             }
             return string.Empty;
@@ -45,13 +45,21 @@ namespace HSUF.Framework.Helpers
                 int end = lines.FindIndex(start + 1, l => l.Trim().StartsWith("["));
                 if (end < 0)
                     end = lines.Count;
-                int at = lines.FindIndex(start + 1, end - start - 1, l => l.Contains("=") && l.Substring(0, l.IndexOf('=')).Trim() == key);
+                int at = lines.FindIndex(start + 1, end - start - 1, l => IsKey(l, key));
                 if (at < 0)
                     lines.Insert(end, key + "=" + value);
                 else
                     lines[at] = key + "=" + value;
             }
             File.WriteAllLines(filePath, lines);
+        }
+
+        /// <summary>
+        /// 该行是否为键 key 的赋值
+        /// </summary>
+        private static bool IsKey(string line, string key)
+        {
+            return line.Contains("=") && line.Substring(0, line.IndexOf('=')).Trim() == key;
         }
     }
 

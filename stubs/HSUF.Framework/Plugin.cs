@@ -32,25 +32,10 @@ namespace HSUCF.WPF.Core
     /// <summary>
     /// 无参命令
     /// </summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : RelayCommand<object>
     {
-        private readonly Action _execute;
-
-        public RelayCommand(Action execute)
+        public RelayCommand(Action execute) : base(o => execute())
         {
-            _execute = execute;
-        }
-
-        public event EventHandler CanExecuteChanged { add { } remove { } }
-
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
-
-        public void Execute(object parameter)
-        {
-            _execute();
         }
     }
 
