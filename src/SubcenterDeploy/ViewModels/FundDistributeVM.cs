@@ -398,7 +398,7 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
         private void CoreChangedAction()
         {
             F110271_InfoAll.Clear();
-            _PositionStr = string.Empty;
+            _PositionStr_T2 = string.Empty;
             GetsqlStr(SearchKey);
             GetSubSysNodeService();
         }
