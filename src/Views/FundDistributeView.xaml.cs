@@ -65,7 +65,7 @@ namespace OBLELIN.SubcenterDeploy.Views
             double ExtentHeight = (double)e.ExtentHeight;//控件的实际高度 ，说明控件实际高度即CardView的高度，应该是所有层的CardView的总高度  
             if (ScrollableHeight != 0)
             {
-                if ((ScrollableHeight + ViewportHeight) == ExtentHeight)
+                if (ExtentHeight - (ScrollableHeight + ViewportHeight) < 1)//按像素滚动时偏移可为小数，差不足 1 即到底
                     flag = true;
                 else
                     flag = false;

@@ -270,6 +270,7 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
                 T2GetSysinfo();
             }
             F10507_InfoAll.Clear();
+            _RspPosStr = 0;
             if (AppConfig.RequestMode == RequestMode.Tcp)
             {
                 try
