@@ -365,6 +365,8 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
         /// </summary>
         private void UpdateButtonClickAction()
         {
+            if (SelectedItem == null)//未选中行
+                return;
             UpdateSubCenters.Clear();
             for (int i = 0; i < F110271_InfoAll.Count; i++)
             {
@@ -379,6 +381,8 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
         /// </summary>
         private void DeleteAction()
         {
+            if (SelectedItem == null)//未选中行
+                return;
             if (HsMessageBox.Show("是否删除资产账号：" + SelectedItem.FundAccount + " 多中心信息？", "删除", MessageBoxButton.YesNo) == MessageBoxResult.No)
             {
                 return;
