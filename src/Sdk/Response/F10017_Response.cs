@@ -3,7 +3,6 @@ using HSUF.TCP.Core.Sdk;
 using HSUF.TCP.Core.Utility;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace OBLELIN.SubcenterDeploy.Sdk.Response
@@ -16,37 +15,9 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
 
 		public static sbyte uFlags;
 
-		private F10017_Response f10017Response;
+		public F10017_Response F10017Response { get; set; }
 
-		private Model.TcpGetSysinfo infoList;
-
-		public F10017_Response F10017Response
-		{
-			[CompilerGenerated]
-			get
-			{
-				return f10017Response;
-			}
-			[CompilerGenerated]
-			set
-			{
-				f10017Response = value;
-			}
-		}
-
-		public Model.TcpGetSysinfo InfoList
-		{
-			[CompilerGenerated]
-			get
-			{
-				return infoList;
-			}
-			[CompilerGenerated]
-			set
-			{
-				infoList = value;
-			}
-		}
+		public Model.TcpGetSysinfo InfoList { get; set; }
 
 		public F10017_Response()
 		{
@@ -79,19 +50,19 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
 			{
 				throw new ArgumentOutOfRangeException("count");
 			}
-			int num = size * count;
-			IntPtr intPtr = Marshal.AllocHGlobal(num);
-			IntPtr ptr = intPtr;
+			int bufSize = size * count;
+			IntPtr buf = Marshal.AllocHGlobal(bufSize);
+			IntPtr ptr = buf;
 			try
 			{
-				Marshal.Copy(ar, 0, intPtr, num);
-				int num2 = 0;
-				while (num2 < count)
+				Marshal.Copy(ar, 0, buf, bufSize);
+				int i = 0;
+				while (i < count)
 				{
-					Model.TcpGetSysinfo item = (Model.TcpGetSysinfo)Marshal.PtrToStructure(intPtr, typeof(Model.TcpGetSysinfo));
+					Model.TcpGetSysinfo item = (Model.TcpGetSysinfo)Marshal.PtrToStructure(buf, typeof(Model.TcpGetSysinfo));
 					list.Add(item);
-					num2++;
-					intPtr = new IntPtr(intPtr.ToInt64() + size);
+					i++;
+					buf = new IntPtr(buf.ToInt64() + size);
 				}
 			}
 			finally

@@ -3,7 +3,6 @@ using HSUF.TCP.Core.Sdk;
 using HSUF.TCP.Core.Utility;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using OBLELIN.SubcenterDeploy.Sdk.Model;
 
@@ -19,21 +18,7 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
 
 		public F10507_Response F10507Response;
 
-		private List<CFundAccountData> infoList;
-
-		public List<CFundAccountData> InfoList
-		{
-			[CompilerGenerated]
-			get
-			{
-				return infoList;
-			}
-			[CompilerGenerated]
-			set
-			{
-				infoList = value;
-			}
-		}
+		public List<CFundAccountData> InfoList { get; set; }
 
 		public F10507_Response()
 		{
@@ -45,10 +30,10 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
 			SetIsErrorAndErrorMessage(ar);
 			if (!base.IsError)
 			{
-				byte[] array = FilterMsgHeader(ar);
-				BizRspHeader bizRspHeader = StructUtil.BytesToStruct<BizRspHeader>(array);
-				byte[] array2 = FilterBizHeader<BizRspHeader>(array, bizRspHeader);
-				List<CFundAccountData> list = ReadData(array2, bizRspHeader.uResponseStructCount);
+				byte[] arHeader = FilterMsgHeader(ar);
+				BizRspHeader bizRspHeader = StructUtil.BytesToStruct<BizRspHeader>(arHeader);
+				byte[] arData = FilterBizHeader<BizRspHeader>(arHeader, bizRspHeader);
+				List<CFundAccountData> list = ReadData(arData, bizRspHeader.uResponseStructCount);
 				ResponseCount = bizRspHeader.uResponseStructCount;
 				RspPosStr = bizRspHeader.szPositionSequenceNumber;
 				uFlag = bizRspHeader.uFlags;
@@ -69,19 +54,19 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
 			{
 				throw new ArgumentOutOfRangeException("count");
 			}
-			int num = size * count;
-			IntPtr intPtr = Marshal.AllocHGlobal(num);
-			IntPtr ptr = intPtr;
+			int bufSize = size * count;
+			IntPtr buf = Marshal.AllocHGlobal(bufSize);
+			IntPtr ptr = buf;
 			try
 			{
-				Marshal.Copy(ar, 0, intPtr, num);
-				int num2 = 0;
-				while (num2 < count)
+				Marshal.Copy(ar, 0, buf, bufSize);
+				int i = 0;
+				while (i < count)
 				{
-					CFundAccountData item = (CFundAccountData)Marshal.PtrToStructure(intPtr, typeof(CFundAccountData));
+					CFundAccountData item = (CFundAccountData)Marshal.PtrToStructure(buf, typeof(CFundAccountData));
 					list.Add(item);
-					num2++;
-					intPtr = new IntPtr(intPtr.ToInt64() + size);
+					i++;
+					buf = new IntPtr(buf.ToInt64() + size);
 				}
 			}
 			finally

@@ -1,42 +1,13 @@
 using HSUF.TCP.Core.Sdk;
-using System.Runtime.CompilerServices;
 using OBLELIN.SubcenterDeploy.Sdk.Model;
 
 namespace OBLELIN.SubcenterDeploy.Sdk.Response
 {
 	public class F110270_Response : TcpBaseResponse
 	{
-		private F110270_Response f110270Response;
+		public F110270_Response F110270Response { get; set; }
 
-		private TcpDelInfo info;
-
-		public F110270_Response F110270Response
-		{
-			[CompilerGenerated]
-			get
-			{
-				return f110270Response;
-			}
-			[CompilerGenerated]
-			set
-			{
-				f110270Response = value;
-			}
-		}
-
-		public TcpDelInfo Info
-		{
-			[CompilerGenerated]
-			get
-			{
-				return info;
-			}
-			[CompilerGenerated]
-			set
-			{
-				info = value;
-			}
-		}
+		public TcpDelInfo Info { get; set; }
 
 		public F110270_Response()
 		{

@@ -41,7 +41,6 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
             byte[] arHeader = base.FilterMsgHeader(ar);
             BizRspHeader sHeader = StructUtil.BytesToStruct<BizRspHeader>(arHeader);
 
-            int headerSize = Marshal.SizeOf<BizRspHeader>(sHeader);
             byte[] arData = base.FilterBizHeader<BizRspHeader>(arHeader, sHeader);
 
             //获取返回数据

@@ -29,42 +29,42 @@ namespace OBLELIN.SubcenterDeploy.Sdk.Response
 		public void Parser(IT2UnPacker o)
 		{
 			List<Info_10507> list = new List<Info_10507>();
-			for (int i = 0; i < (int)o.RowCount; i++)
+			for (int i = 0; i < o.RowCount; i++)
 			{
 				Info_10507 item = default(Info_10507);
-				item.BranchNo = ((IT2ResultSet)o).GetInt("BranchNo");
-				item.ClientId = ((IT2ResultSet)o).GetStr("ClientId");
-				item.ClientName = ((IT2ResultSet)o).GetStr("ClientName");
-				item.FundAccount = ((IT2ResultSet)o).GetStr("FundAccount");
-				item.ProfitFlag = ((IT2ResultSet)o).GetChar("ProfitFlag");
-				item.OrganFlag = ((IT2ResultSet)o).GetChar("OrganFlag");
-				item.AssetProp = ((IT2ResultSet)o).GetChar("AssetProp");
-				item.Password = ((IT2ResultSet)o).GetStr("Password");
-				item.IdKind = ((IT2ResultSet)o).GetChar("IdKind");
-				item.IdNo = ((IT2ResultSet)o).GetStr("IdNo");
-				item.FundacctStatus = ((IT2ResultSet)o).GetChar("FundacctStatus");
-				item.EnEntrustWay = ((IT2ResultSet)o).GetStr("EnEntrustWay");
-				item.ClientRights = ((IT2ResultSet)o).GetStr("ClientRights");
-				item.SingleThreadFlag = ((IT2ResultSet)o).GetChar("SingleThreadFlag");
-				item.ClientGroup = ((IT2ResultSet)o).GetInt("ClientGroup");
-				item.RoomCode = ((IT2ResultSet)o).GetInt("RoomCode");
-				item.SysnodeId = ((IT2ResultSet)o).GetInt("SysnodeId");
-				item.UftSysnodeId = ((IT2ResultSet)o).GetInt("UftSysnodeId");
-				item.BfareKind = (ushort)((IT2ResultSet)o).GetInt("BfareKind");
-				item.HfareKind = (ushort)((IT2ResultSet)o).GetInt("HfareKind");
-				item.OfareKind = (ushort)((IT2ResultSet)o).GetInt("OfareKind");
-				item.ZfareKind = (ushort)((IT2ResultSet)o).GetInt("ZfareKind");
-				item.LowfareFlag = ((IT2ResultSet)o).GetChar("LowfareFlag");
-				item.HkfareKind = (ushort)((IT2ResultSet)o).GetInt("HkfareKind");
-				item.FfareKind = (ushort)((IT2ResultSet)o).GetInt("FfareKind");
-				item.FailLoginTimes = (ushort)((IT2ResultSet)o).GetInt("FailLoginTimes");
-				item.LoginFailLock = ((IT2ResultSet)o).GetChar("LoginFailLock");
-				item.Status = ((IT2ResultSet)o).GetChar("Status");
-				item.ProfFlag = ((IT2ResultSet)o).GetChar("ProfFlag");
-				item.OrderNo = ((IT2ResultSet)o).GetChar("OrderNo");
-				item.RowCount = ((IT2ResultSet)o).GetInt("RowCount");
-				F10507_Response.RspPosStr = ((IT2ResultSet)o).GetInt64("iPositionSn");
-				((IT2ResultSet)o).Next();
+				item.BranchNo = o.GetInt("BranchNo");
+				item.ClientId = o.GetStr("ClientId");
+				item.ClientName = o.GetStr("ClientName");
+				item.FundAccount = o.GetStr("FundAccount");
+				item.ProfitFlag = o.GetChar("ProfitFlag");
+				item.OrganFlag = o.GetChar("OrganFlag");
+				item.AssetProp = o.GetChar("AssetProp");
+				item.Password = o.GetStr("Password");
+				item.IdKind = o.GetChar("IdKind");
+				item.IdNo = o.GetStr("IdNo");
+				item.FundacctStatus = o.GetChar("FundacctStatus");
+				item.EnEntrustWay = o.GetStr("EnEntrustWay");
+				item.ClientRights = o.GetStr("ClientRights");
+				item.SingleThreadFlag = o.GetChar("SingleThreadFlag");
+				item.ClientGroup = o.GetInt("ClientGroup");
+				item.RoomCode = o.GetInt("RoomCode");
+				item.SysnodeId = o.GetInt("SysnodeId");
+				item.UftSysnodeId = o.GetInt("UftSysnodeId");
+				item.BfareKind = (ushort)o.GetInt("BfareKind");
+				item.HfareKind = (ushort)o.GetInt("HfareKind");
+				item.OfareKind = (ushort)o.GetInt("OfareKind");
+				item.ZfareKind = (ushort)o.GetInt("ZfareKind");
+				item.LowfareFlag = o.GetChar("LowfareFlag");
+				item.HkfareKind = (ushort)o.GetInt("HkfareKind");
+				item.FfareKind = (ushort)o.GetInt("FfareKind");
+				item.FailLoginTimes = (ushort)o.GetInt("FailLoginTimes");
+				item.LoginFailLock = o.GetChar("LoginFailLock");
+				item.Status = o.GetChar("Status");
+				item.ProfFlag = o.GetChar("ProfFlag");
+				item.OrderNo = o.GetChar("OrderNo");
+				item.RowCount = o.GetInt("RowCount");
+				F10507_Response.RspPosStr = o.GetInt64("iPositionSn");
+				o.Next();
 				list.Add(item);
 			}
 			F10507_Response.ResponseCount = list.Count;
