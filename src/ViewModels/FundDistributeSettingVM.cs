@@ -169,9 +169,7 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
                 T2GetSysNodeList();
 
                 //获取参数，在FundDistributeVM父类视图模型中存储
-                object obj = this.ViewParam;
-
-                fundDistributeVM = obj as FundDistributeVM;
+                fundDistributeVM = this.ViewParam as FundDistributeVM;
                 InputItem = fundDistributeVM.UpdateSubCenters;
 
                 if (InputItem.Count != 0)

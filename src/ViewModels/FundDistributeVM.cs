@@ -28,12 +28,12 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
         /// <summary>
         ///  存放请求条件语句
         /// </summary>
-        private string _Sql = (string.Empty);
+        private string _Sql = string.Empty;
         /// <summary>
         /// 上次已加载的记录位置
         /// </summary>
-        private string _PositionStr_T2 = (string.Empty);
-        private string _PositionStr = (string.Empty);
+        private string _PositionStr_T2 = string.Empty;
+        private string _PositionStr = string.Empty;
         /// <summary>
         /// 请求条数
         /// </summary>
@@ -506,7 +506,7 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
                 MenuId = 86000010,
                 FuncionId = 320013,
                 SqlStr = this._Sql,
-                PositionStr = this._PositionStr.ToString(),
+                PositionStr = this._PositionStr,
                 RequestNum = this._RequestNum
             }, T2F110271ShowRsp_Func);
         }
@@ -522,7 +522,7 @@ namespace OBLELIN.SubcenterDeploy.ViewModels
                 MenuId = 86000010,
                 FuncionId = 320013,
                 SqlStr = this._Sql,
-                PositionStr = this._PositionStr_T2.ToString(),
+                PositionStr = this._PositionStr_T2,
                 RequestNum = this._RequestNum
             }, T2F110271AllRsp_Func);
         }

@@ -60,12 +60,12 @@ namespace OBLELIN.SubcenterDeploy.Views
         {
             bool flag = false;
             //是否滚动到底部, 需要加载下一页  
-            double ScrollableHeight = (double)e.VerticalOffset;//竖直滚动条距离  
-            double ViewportHeight = (double)e.ViewportHeight;//查看器可视高度 ，说明可视高度即显示的CardView高度  
-            double ExtentHeight = (double)e.ExtentHeight;//控件的实际高度 ，说明控件实际高度即CardView的高度，应该是所有层的CardView的总高度  
-            if (ScrollableHeight != 0)
+            double VerticalOffset = e.VerticalOffset;//竖直滚动条距离  
+            double ViewportHeight = e.ViewportHeight;//查看器可视高度 ，说明可视高度即显示的CardView高度  
+            double ExtentHeight = e.ExtentHeight;//控件的实际高度 ，说明控件实际高度即CardView的高度，应该是所有层的CardView的总高度  
+            if (VerticalOffset != 0)
             {
-                if (ExtentHeight - (ScrollableHeight + ViewportHeight) < 1)//按像素滚动时偏移可为小数，差不足 1 即到底
+                if (ExtentHeight - (VerticalOffset + ViewportHeight) < 1)//按像素滚动时偏移可为小数，差不足 1 即到底
                     flag = true;
                 else
                     flag = false;
