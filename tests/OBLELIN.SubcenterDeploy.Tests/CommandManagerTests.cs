@@ -12,9 +12,9 @@ namespace OBLELIN.SubcenterDeploy.Tests
     /// <summary>
     /// 每个功能经 _Context.CmdManger 到替身后台的往返；每个测试从 uft.sql 的表状态开始
     /// </summary>
-    public class BackendJobTests
+    public class CommandManagerTests
     {
-        public BackendJobTests()
+        public CommandManagerTests()
         {
             Backend.Reset();
         }
